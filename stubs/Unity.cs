@@ -89,7 +89,7 @@ namespace Unity.Mathematics
         public float x, y;
         public float2(float x, float y) => (this.x, this.y) = (x, y);
         public static float2 operator -(float2 a, float2 b) => new(a.x - b.x, a.y - b.y);
-        public static explicit operator float2(int2 v) => new(v.x, v.y);
+        public static implicit operator float2(int2 v) => new(v.x, v.y);
     }
 
     public static class math

@@ -44,7 +44,7 @@ public class ArmRenderSticker : MonoBehaviour
             block = blockSystems.gridDimensions;
         }
 
-        float2 dir = armStartPos - (float2)block;
+        float2 dir = armStartPos - block;
         float distance = math.sqrt(Dot(dir, dir));
         //Stretch arm full block heigth to arm dampenerStretch from current position
         //Assumes arm length is one block
